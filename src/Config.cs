@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using PelreTix.EpicOnlineServices.Utility;
 using UnityEngine;
 
 namespace PelreTix.EpicOnlineServices
@@ -169,9 +170,9 @@ namespace PelreTix.EpicOnlineServices
 
             // The file can still be missing here when _allowDefaultIfFileNotFound is true. In that
             // case nothing is read and the instance keeps its defaults.
-            if (await FileUtility.FileExistsAsync(FilePath))
+            if (await FileSystemUtility.FileExistsAsync(FilePath))
             {
-                _lastReadJsonString = await FileUtility.ReadFileContentsAsync(FilePath);
+                _lastReadJsonString = await FileSystemUtility.ReadAllTextAsync(FilePath);
                 // PopulateObject only overwrites members present in the JSON. Anything the file
                 // leaves out keeps the value set by the constructor or factory.
                 JsonConvert.PopulateObject(_lastReadJsonString, this);
@@ -237,12 +238,12 @@ namespace PelreTix.EpicOnlineServices
         /// </summary>
         private static IEnumerable<MemberInfo> IteratePropertiesAndFields<T>(T instance, BindingFlags bindingAttr)
         {
-            foreach (var propertyInfo in typeof(T).GetProperties(bindingAttr))
+            foreach (var propertyInfo in instance.GetType().GetProperties(bindingAttr))
             {
                 yield return new MemberInfo() { MemberType = propertyInfo.PropertyType, MemberValue = propertyInfo.GetValue(instance) };
             }
 
-            foreach (var fieldInfo in typeof(T).GetFields(bindingAttr))
+            foreach (var fieldInfo in instance.GetType().GetFields(bindingAttr))
             {
                 yield return new MemberInfo() { MemberType = fieldInfo.FieldType, MemberValue = fieldInfo.GetValue(instance) };
             }
@@ -256,7 +257,7 @@ namespace PelreTix.EpicOnlineServices
         protected virtual async Task EnsureConfigFileExistsAsync()
         {
             // This throws only when both are true: the file is absent and defaults are disallowed.
-            if (false == await FileUtility.FileExistsAsync(FilePath) &&
+            if (false == await FileSystemUtility.FileExistsAsync(FilePath) &&
                 false == _allowDefaultIfFileNotFound)
             {
                 throw new FileNotFoundException($"No config found at: {FilePath}");
@@ -271,10 +272,8 @@ namespace PelreTix.EpicOnlineServices
             }
 
             BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-            // T is inferred from the static type of the argument, so the members listed come from
-            // typeof(Config). The exact runtime type is matched separately by the GetType check
-            // above. Members are compared pairwise in reflection order, and both sequences come
-            // from the same type, so that order lines up.
+            // Members are compared pairwise in reflection order, and both sequences come from the
+            // same runtime type, matched by the GetType check above, so that order lines up.
             return IteratePropertiesAndFields(this, flags)
                 .SequenceEqual(IteratePropertiesAndFields(other, flags), new MemberInfo());
         }

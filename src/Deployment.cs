@@ -4,7 +4,7 @@ namespace PelreTix.EpicOnlineServices
 {
     public struct Deployment : IEquatable<Deployment>
     {
-        public readonly SandboxId SandboxId;
+        public SandboxId SandboxId;
 
         public Guid DeploymentId;
 

@@ -23,6 +23,11 @@ namespace PelreTix.EpicOnlineServices
         // cacheDirectory
         public string cacheDirectory;
 
+        static Switch2Config()
+        {
+            RegisterFactory(() => new Switch2Config());
+        }
+
         protected Switch2Config()
         {
         }
@@ -48,6 +53,15 @@ namespace PelreTix.EpicOnlineServices
             journalFileSize = RoundFileSizeToMultiple( journalFileSize );
 
             return journalFileSize;
+        }
+
+        /// <summary>
+        /// Rounds a size in bytes up to the next multiple of 16.
+        /// </summary>
+        private static ulong RoundFileSizeToMultiple(ulong fileSize)
+        {
+            const ulong multiple = 16;
+            return (fileSize + multiple - 1) / multiple * multiple;
         }
 
         public bool IsJournalCacheSize16Based()

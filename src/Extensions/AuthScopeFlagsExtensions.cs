@@ -9,6 +9,6 @@ namespace PelreTix.EpicOnlineServices.Extensions
         /// Get-only, so the table itself is never replaced, but callers can still add or remove
         /// name-to-AuthScopeFlags entries.
         /// </summary>
-        public static Dictionary<string, AuthScopeFlags> CustomMappings { get; }
+        public static Dictionary<string, AuthScopeFlags> CustomMappings { get; } = new Dictionary<string, AuthScopeFlags>();
     }
 }

@@ -9,6 +9,6 @@ namespace PelreTix.EpicOnlineServices.Extensions
         /// Get-only property; entries map custom text names to IntegratedPlatformManagementFlags
         /// values and remain mutable through the returned dictionary.
         /// </summary>
-        public static Dictionary<string, IntegratedPlatformManagementFlags> CustomMappings { get; }
+        public static Dictionary<string, IntegratedPlatformManagementFlags> CustomMappings { get; } = new Dictionary<string, IntegratedPlatformManagementFlags>();
     }
 }

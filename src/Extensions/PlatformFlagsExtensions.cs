@@ -11,6 +11,6 @@ namespace PelreTix.EpicOnlineServices.Extensions
         /// Get-only, so the dictionary reference stays fixed while its name-to-PlatformFlags
         /// entries can still be changed.
         /// </summary>
-        public static Dictionary<string, PlatformFlags> CustomMappings { get; }
+        public static Dictionary<string, PlatformFlags> CustomMappings { get; } = new Dictionary<string, PlatformFlags>();
     }
 }

@@ -60,7 +60,7 @@ public class Named<T> : Il2CppSystem.Object
         // accessor.
         __args[0] = IL2CPP.Il2CppObjectBaseToPtr(value);
 
-        var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_add_NameChanged_Public_add_Void_EventHandler_1_ValueChangedEventArgs_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref il2cppException);
+        var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_add_NameChanged_Public_add_Void_EventHandler_1_ValueChangedEventArgs_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         // A native exception is rethrown as a managed one, so the caller sees failures of the
         // subscription.
@@ -82,7 +82,7 @@ public class Named<T> : Il2CppSystem.Object
         // left for the native accessor to handle.
         __args[0] = IL2CPP.Il2CppObjectBaseToPtr(value);
 
-        var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_remove_NameChanged_Public_rem_Void_EventHandler_1_ValueChangedEventArgs_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref il2cppException);
+        var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_remove_NameChanged_Public_rem_Void_EventHandler_1_ValueChangedEventArgs_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
@@ -101,7 +101,7 @@ public class Named<T> : Il2CppSystem.Object
             // No arguments are passed, so the argument pointer stays null.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 
-            var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Name_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref il2cppException);
+            var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Name_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
             Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
@@ -122,7 +122,7 @@ public class Named<T> : Il2CppSystem.Object
             // The managed string is copied into a new native string on every set.
             __args[0] = IL2CPP.ManagedStringToIl2Cpp(value);
 
-            var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_Name_Private_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref il2cppException);
+            var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_Name_Private_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
             Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
@@ -142,7 +142,7 @@ public class Named<T> : Il2CppSystem.Object
         // native CompareTo.
         __args[0] = IL2CPP.Il2CppObjectBaseToPtr(other);
 
-        var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_CompareTo_Public_Virtual_Final_New_Int32_Named_1_T_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref il2cppException);
+        var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_CompareTo_Public_Virtual_Final_New_Int32_Named_1_T_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
@@ -164,7 +164,7 @@ public class Named<T> : Il2CppSystem.Object
 
         // Equals(object) is resolved through the instance's virtual table, so a native subclass
         // override runs instead of the base method.
-        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), (IntPtr)NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_Object_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref il2cppException);
+        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), (IntPtr)NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_Object_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
@@ -185,7 +185,7 @@ public class Named<T> : Il2CppSystem.Object
 
         // Unlike Equals(object), this overload calls the fixed method directly and does not look
         // up an override on the instance.
-        var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Virtual_Final_New_Boolean_Named_1_T_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref il2cppException);
+        var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Virtual_Final_New_Boolean_Named_1_T_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
@@ -204,7 +204,7 @@ public class Named<T> : Il2CppSystem.Object
 
         // GetHashCode dispatches virtually like Equals(object), keeping the two consistent for
         // native subclasses that override both.
-        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), (IntPtr)NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref il2cppException);
+        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), (IntPtr)NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
@@ -222,7 +222,7 @@ public class Named<T> : Il2CppSystem.Object
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 
         // ToString also dispatches virtually, so a native override decides the text.
-        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), (IntPtr)NativeMethodInfoPtr_ToString_Public_Virtual_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, ref il2cppException);
+        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), (IntPtr)NativeMethodInfoPtr_ToString_Public_Virtual_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
