@@ -66,7 +66,7 @@ namespace Epic.OnlineServices
 
         public static unsafe IntPtr Invoke(Il2CppObjectBase request, bool cancel)
         {
-            var method = IL2CPP.GetIl2CppMethodByToken(*(IntPtr*)request.Pointer, cancel ? CancelRequestToken : ReleaseToken);
+            var method = IL2CPP.GetIl2CppMethodByToken(Class("Epic.OnlineServices", "Handle"), cancel ? CancelRequestToken : ReleaseToken);
             var result = IL2CPP.il2cpp_runtime_invoke(method, request.Pointer, null, out var exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
             return result;
