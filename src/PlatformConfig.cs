@@ -8,7 +8,7 @@ namespace PelreTix.EpicOnlineServices
     /// (for example "Switch2Config.json") in the working directory, and keeps its defaults when that
     /// file is absent; a native config is wrapped by its pointer.
     /// </summary>
-    public abstract class PlatformConfig : Config
+    public class PlatformConfig : Config
     {
         protected PlatformConfig() : base(null, true)
         {

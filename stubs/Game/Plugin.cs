@@ -27,7 +27,6 @@ internal static unsafe class Plugin
 
     public static void Declare()
     {
-        var str = Mscorlib.String;
         var config = Class("Config", Mscorlib.Object);
         var platformConfig = Class("PlatformConfig", config);
         var wrappedPlatformFlags = Enum("WrappedPlatformFlags");

@@ -59,7 +59,7 @@ internal sealed unsafe class NativeClass
     public int Size = HeaderSize;
     /// <summary>The managed type a primitive, string, Guid or enum class stands for.</summary>
     public Type Managed;
-    public NativeClass Definition, Element, ArrayClass;
+    public NativeClass Definition, ArrayClass;
     public NativeClass[] GenericArguments = Array.Empty<NativeClass>();
     public int GenericParameter = -1;
     public Action Initialiser;
@@ -276,7 +276,7 @@ internal static unsafe class Domain
 
     /// <summary>A reference array: its length at offset 24, its elements from offset 32.</summary>
     public static NativeClass ArrayOf(NativeClass element) =>
-        element.ArrayClass ??= new NativeClass(null, element.Namespace, element.Name + "[]") { Element = element };
+        element.ArrayClass ??= new NativeClass(null, element.Namespace, element.Name + "[]");
 
     public static IntPtr NewArray(NativeClass element, IntPtr[] items)
     {

@@ -54,7 +54,7 @@ public class ConfigTests : IDisposable
     }
 
     [Fact]
-    public void MissingFileGivesDefaultsWithAWarningOrThrowsWhereDefaultsAreNotAllowed()
+    public async Task MissingFileGivesDefaultsWithAWarningOrThrowsWhereDefaultsAreNotAllowed()
     {
         SampleConfig.FilePathToRead = file;
         var error = Console.Error;
@@ -78,7 +78,7 @@ public class ConfigTests : IDisposable
         SampleConfig.AllowDefault = false;
         try
         {
-            Assert.ThrowsAsync<FileNotFoundException>(() => Config.GetAsync<SampleConfig>()).Wait();
+            await Assert.ThrowsAsync<FileNotFoundException>(() => Config.GetAsync<SampleConfig>());
         }
         finally
         {
@@ -87,9 +87,9 @@ public class ConfigTests : IDisposable
     }
 
     [Fact]
-    public void TypeWithNoFactoryThrows()
+    public async Task TypeWithNoFactoryThrows()
     {
-        var error = Assert.Throws<Exception>(() => Config.GetAsync<UnregisteredConfig>().GetAwaiter().GetResult());
+        var error = await Assert.ThrowsAsync<Exception>(() => Config.GetAsync<UnregisteredConfig>());
         Assert.Contains(typeof(UnregisteredConfig).FullName, error.Message);
     }
 

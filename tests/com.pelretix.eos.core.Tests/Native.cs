@@ -16,6 +16,8 @@ internal static unsafe class Native
     /// <summary>A class of the game's own (Assembly-CSharp), such as the one that implements the plug-in's interfaces.</summary>
     public static IntPtr GameClass(string name) => IL2CPP.GetIl2CppClass("Assembly-CSharp.dll", "", name);
 
+    public static IntPtr ClassOf(Il2CppObjectBase obj) => *(IntPtr*)obj.Pointer;
+
     public static T Field<T>(Il2CppObjectBase obj, string name) where T : unmanaged =>
         *(T*)(obj.Pointer + (int)IL2CPP.il2cpp_field_get_offset(IL2CPP.GetIl2CppField(*(IntPtr*)obj.Pointer, name)));
 

@@ -1,4 +1,5 @@
 using Epic.OnlineServices.IntegratedPlatform;
+using Il2CppInterop.Runtime;
 using Il2CppSystem.Collections.Generic;
 using PelreTix.EpicOnlineServices.Utility;
 using Xunit;
@@ -11,13 +12,13 @@ public class NativeConfigTests
     public void FactoriesMakeNewNativeConfigsOfTheirClass()
     {
         Assert.NotEqual(LinuxConfig.__c.__9.__cctor_b__0_0().Pointer, LinuxConfig.__c.__9.__cctor_b__0_0().Pointer);
-        Assert.NotEqual(System.IntPtr.Zero, MacOSConfig.__c.__9.__cctor_b__0_0().Pointer);
-        Assert.NotEqual(System.IntPtr.Zero, WindowsConfig.__c.__9.__cctor_b__0_0().Pointer);
-        Assert.NotEqual(System.IntPtr.Zero, IOSConfig.__c.__9.__cctor_b__0_0().Pointer);
-        Assert.NotEqual(System.IntPtr.Zero, new LinuxConfig().Pointer);
-        Assert.NotEqual(System.IntPtr.Zero, new MacOSConfig().Pointer);
-        Assert.NotEqual(System.IntPtr.Zero, new WindowsConfig().Pointer);
-        Assert.NotEqual(System.IntPtr.Zero, new IOSConfig().Pointer);
+        Assert.Equal(Il2CppClassPointerStore<LinuxConfig>.NativeClassPtr, Native.ClassOf(LinuxConfig.__c.__9.__cctor_b__0_0()));
+        Assert.Equal(Il2CppClassPointerStore<MacOSConfig>.NativeClassPtr, Native.ClassOf(MacOSConfig.__c.__9.__cctor_b__0_0()));
+        Assert.Equal(Il2CppClassPointerStore<WindowsConfig>.NativeClassPtr, Native.ClassOf(WindowsConfig.__c.__9.__cctor_b__0_0()));
+        Assert.Equal(Il2CppClassPointerStore<IOSConfig>.NativeClassPtr, Native.ClassOf(IOSConfig.__c.__9.__cctor_b__0_0()));
+        Assert.Equal(Il2CppClassPointerStore<PS5Config>.NativeClassPtr, Native.ClassOf(PS5Config.__c.__9.__cctor_b__4_0()));
+        Assert.Equal(Il2CppClassPointerStore<LogLevelConfig>.NativeClassPtr, Native.ClassOf(LogLevelConfig.__c.__9.__cctor_b__0_0()));
+        Assert.Equal(Il2CppClassPointerStore<WindowsConfig>.NativeClassPtr, Native.ClassOf(new WindowsConfig()));
         Assert.Equal(IntegratedPlatformManagementFlags.Disabled, new LinuxConfig().GetDefaultIntegratedPlatformManagementFlags());
     }
 

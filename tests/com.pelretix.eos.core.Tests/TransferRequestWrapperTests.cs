@@ -19,8 +19,8 @@ public class TransferRequestWrapperTests
 
         Assert.Equal(Result.InvalidParameters, request.CancelRequest());
         Assert.Equal(1, Native.Field<int>(request, "Releases"));
-        Assert.True(wrapper == wrapper);
-        Assert.False(wrapper.Equals(new PlayerDataStorageFileTransferRequestWrapper(request)));
+        Assert.True(wrapper.Equals(wrapper));
+        Assert.False(wrapper == new PlayerDataStorageFileTransferRequestWrapper(request));
     }
 
     [Fact]
