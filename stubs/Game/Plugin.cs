@@ -181,8 +181,12 @@ internal static unsafe class Plugin
         int Component(IntPtr version, int i) => Math.Max(0, Domain.Get<int>(version, Mscorlib.Version.Fields[i]));
         versionUtility.Method(100663322, "AreVersionsEqual", call =>
         {
-            bool equal = call[0] == IntPtr.Zero || call[1] == IntPtr.Zero ? call[0] == call[1] : true;
-            for (int i = 0; i < 4 && call[0] != IntPtr.Zero && call[1] != IntPtr.Zero; i++)
+            if (call[0] == IntPtr.Zero || call[1] == IntPtr.Zero)
+            {
+                return Domain.Box(call[0] == call[1]);
+            }
+            bool equal = true;
+            for (int i = 0; i < 4; i++)
             {
                 equal &= Component(call[0], i) == Component(call[1], i);
             }
