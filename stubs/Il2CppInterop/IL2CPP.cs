@@ -36,11 +36,9 @@ public static unsafe class IL2CPP
     public static IntPtr il2cpp_runtime_invoke(IntPtr method, IntPtr obj, void** param, out IntPtr exc)
     {
         exc = IntPtr.Zero;
-        var handle = Method(method);
         try
         {
-            var body = handle.Body ?? throw new MissingMethodException($"{handle.Class.FullName} has no body for method token {handle.Token}");
-            return body(new Call(handle, obj, (IntPtr*)param));
+            return Domain.Run(Method(method), obj, (IntPtr*)param);
         }
         catch (Exception e)
         {

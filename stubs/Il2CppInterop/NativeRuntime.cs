@@ -396,12 +396,15 @@ internal static unsafe class Domain
         }
     }
 
+    /// <summary>Runs a method's body; a token with no body (an abstract method) is an error.</summary>
+    public static IntPtr Run(NativeMethod method, IntPtr self, IntPtr* args) =>
+        (method.Body ?? throw new MissingMethodException($"{method.Class.FullName} has no body for method token {method.Token}"))(new Call(method, self, args));
+
     public static IntPtr Invoke(NativeMethod method, IntPtr self, params IntPtr[] args)
     {
-        var body = method.Body ?? throw new MissingMethodException($"{method.Class.FullName} has no body for method token {method.Token}");
         fixed (IntPtr* pointer = args)
         {
-            return body(new Call(method, self, pointer));
+            return Run(method, self, pointer);
         }
     }
 
