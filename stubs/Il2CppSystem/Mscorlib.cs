@@ -79,6 +79,17 @@ namespace Il2CppSystem
 
         public static NativeClass ClassOfType(System.IntPtr type) => (NativeClass)Domain.Held(type);
 
+        /// <summary>The classes that an array of System.Type objects names, as generic arguments.</summary>
+        public static NativeClass[] ClassesOf(Il2CppReferenceArray<Type> types)
+        {
+            var classes = new NativeClass[types.Length];
+            for (int i = 0; i < classes.Length; i++)
+            {
+                classes[i] = ClassOfType(types[i].Pointer);
+            }
+            return classes;
+        }
+
         public static System.IntPtr NewMethodObject(NativeMethod method)
         {
             var obj = Domain.New(MethodInfo);
@@ -176,12 +187,7 @@ namespace Il2CppSystem
 
         public Type MakeGenericType(Il2CppReferenceArray<Type> typeArguments)
         {
-            var arguments = new NativeClass[typeArguments.Length];
-            for (int i = 0; i < arguments.Length; i++)
-            {
-                arguments[i] = Mscorlib.ClassOfType(typeArguments[i].Pointer);
-            }
-            return internal_from_handle(Domain.Close(Mscorlib.ClassOfType(Pointer), arguments).Pointer);
+            return internal_from_handle(Domain.Close(Mscorlib.ClassOfType(Pointer), Mscorlib.ClassesOf(typeArguments)).Pointer);
         }
 
         public RuntimeTypeHandle TypeHandle => new(Mscorlib.ClassOfType(Pointer).Pointer);
@@ -247,12 +253,7 @@ namespace Il2CppSystem.Reflection
         public MethodInfo MakeGenericMethod(Il2CppReferenceArray<Type> typeArguments)
         {
             var method = (NativeMethod)Domain.Held(Pointer);
-            var arguments = new NativeClass[typeArguments.Length];
-            for (int i = 0; i < arguments.Length; i++)
-            {
-                arguments[i] = Mscorlib.ClassOfType(typeArguments[i].Pointer);
-            }
-            var generic = new NativeMethod { Class = method.Class, Token = method.Token, Name = method.Name, Body = method.Body, GenericArguments = arguments };
+            var generic = new NativeMethod { Class = method.Class, Token = method.Token, Name = method.Name, Body = method.Body, GenericArguments = Mscorlib.ClassesOf(typeArguments) };
             return new MethodInfo(Mscorlib.NewMethodObject(generic));
         }
     }
