@@ -190,6 +190,12 @@ namespace PelreTix.EpicOnlineServices
         {
             EnsureConfigFileExistsAsync().Wait();
 
+            if (FileSystemUtility.FileExists(FilePath))
+            {
+                _lastReadJsonString = FileSystemUtility.ReadAllText(FilePath);
+                JsonConvert.PopulateObject(_lastReadJsonString, this);
+            }
+
             MigrateConfigIfNeededInternal();
 
             OnReadCompleted();

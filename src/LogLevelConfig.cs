@@ -160,8 +160,7 @@ public class LogLevelConfig : Config
 	static LogLevelConfig()
 	{
 		Il2CppClassPointerStore<LogLevelConfig>.NativeClassPtr = IL2CPP.GetIl2CppClass("com.pelretix.eos.core.dll", "PelreTix.EpicOnlineServices", "LogLevelConfig");
-		// Unlike the other classes here, this static constructor does not call the native class
-		// init before resolving handles.
+		IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<LogLevelConfig>.NativeClassPtr);
 		NativeFieldInfoPtr_LogCategoryLevelPairs = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<LogLevelConfig>.NativeClassPtr, "LogCategoryLevelPairs");
 		NativeMethodInfoPtr__ctor_Protected_Void_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<LogLevelConfig>.NativeClassPtr, 100663491u);
 	}

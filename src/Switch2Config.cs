@@ -80,7 +80,7 @@ namespace PelreTix.EpicOnlineServices
 
         public int GetTotalCacheSizeForSystemInitializeOptions()
         {
-            return (int)(CalculateJournalSize() + (cacheStorageTotalSizeKB));
+            return (int)(CalculateJournalSize() + (cacheStorageTotalSizeKB * 1024));
         }
 
         public int GetCacheIndexForSystemInitializeOptions()

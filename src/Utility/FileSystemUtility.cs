@@ -78,7 +78,7 @@ namespace PelreTix.EpicOnlineServices.Utility
                 for (int i = 1; i < paths.Length; ++i)
                 {
                     string p = paths[i];
-                    char lastCharacter = builder[^1];
+                    char lastCharacter = builder.Length > 0 ? builder[^1] : PATH_SEPARATOR;
 
                     if (lastCharacter != PATH_SEPARATOR)
                     {

@@ -24,6 +24,8 @@ public class SampleConfig : Config
     protected override bool NeedsMigration() => count > 0 && count < 10;
 
     protected override void MigrateConfig() => count *= 10;
+
+    public void ReadSynchronously() => Read();
 }
 
 public class UnregisteredConfig : Config
@@ -51,6 +53,11 @@ public class ConfigTests : IDisposable
         Assert.Equal("from constructor", config.name);
         Assert.Equal(file, config.FilePath);
         Assert.Equal("{ \"count\": 3 }", config._lastReadJsonString);
+
+        var readSynchronously = new SampleConfig(file, true);
+        readSynchronously.ReadSynchronously();
+        Assert.Equal(30, readSynchronously.count);
+        Assert.Equal("{ \"count\": 3 }", readSynchronously._lastReadJsonString);
     }
 
     [Fact]

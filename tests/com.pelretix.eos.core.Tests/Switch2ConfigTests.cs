@@ -15,8 +15,8 @@ public class Switch2ConfigTests : IDisposable
     }
 
     [Theory]
-    [InlineData(1000UL, 128000UL, 129000, 875)]
-    [InlineData(100UL, 12288UL, 12388, 88)]
+    [InlineData(1000UL, 128000UL, 1152000, 875)]
+    [InlineData(100UL, 12288UL, 114688, 88)]
     public void ReadsItsFileAndComputesTheCacheOptions(ulong totalKB, ulong journal, int totalSize, int cacheIndex)
     {
         File.WriteAllText("Switch2Config.json", $"{{ \"cacheStorageTotalSizeKB\": {totalKB}, \"cacheDirectory\": \"save:/eos\" }}");
