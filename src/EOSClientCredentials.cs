@@ -84,8 +84,7 @@ namespace PelreTix.EpicOnlineServices
 
         public override bool Equals(object other)
         {
-            var otherCreds = other as EOSClientCredentials;
-            return Equals(otherCreds);
+            return Equals(other as EOSClientCredentials);
         }
 
         public override int GetHashCode()

@@ -50,9 +50,7 @@ namespace PelreTix.EpicOnlineServices
             // 100 KB gives 100 / 8 = 12, then 12 * 1024 = 12288 bytes.
             ulong journalFileSize = (cacheStorageTotalSizeKB / 8) * 1024; // convert a byte size unit
 
-            journalFileSize = RoundFileSizeToMultiple( journalFileSize );
-
-            return journalFileSize;
+            return RoundFileSizeToMultiple( journalFileSize );
         }
 
         /// <summary>

@@ -32,9 +32,7 @@ namespace PelreTix.EpicOnlineServices.Utility
             {
                 await using var fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read, 4096, useAsync: true);
                 using var reader = new StreamReader(fileStream, Encoding.UTF8);
-                var content = await reader.ReadToEndAsync();
-
-                return content;
+                return await reader.ReadToEndAsync();
             }
 
             return null;
@@ -184,15 +182,12 @@ namespace PelreTix.EpicOnlineServices.Utility
 
         static async Task<bool> ExistsInternalAsync(string path, bool isDirectory)
         {
-            bool isType = await Task.Run(() => ExistsInternal(path, isDirectory));
-
-            return isType;
+            return await Task.Run(() => ExistsInternal(path, isDirectory));
         }
 
         public static string GetProjectPath()
         {
-            var dInfo = Directory.GetParent(Application.dataPath);
-            return dInfo.FullName;
+            return Directory.GetParent(Application.dataPath).FullName;
         }
     }
 }
