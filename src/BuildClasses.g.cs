@@ -86,7 +86,7 @@ namespace PelreTix.EpicOnlineServices
                 System.IntPtr __exception_local;
                 var __result_local = IL2CPP.il2cpp_runtime_invoke(___methodInfoPointer, __this, (void**)null, out __exception_local);
                 Il2CppException.RaiseExceptionIfNecessary(__exception_local);
-                return __result_local == IntPtr.Zero ? null : Il2CppObjectPool.Get<WindowsConfig>((IntPtr)__result_local);
+                return __result_local == IntPtr.Zero ? null : Il2CppObjectPool.Get<WindowsConfig>(__result_local);
             }
         }
     }
@@ -234,7 +234,7 @@ namespace PelreTix.EpicOnlineServices
                 System.IntPtr __exception_local;
                 var __result_local = IL2CPP.il2cpp_runtime_invoke(___methodInfoPointer, __this, (void**)null, out __exception_local);
                 Il2CppException.RaiseExceptionIfNecessary(__exception_local);
-                return __result_local == IntPtr.Zero ? null : Il2CppObjectPool.Get<IOSConfig>((IntPtr)__result_local);
+                return __result_local == IntPtr.Zero ? null : Il2CppObjectPool.Get<IOSConfig>(__result_local);
             }
         }
     }

@@ -56,7 +56,7 @@ namespace PelreTix.EpicOnlineServices
                 Il2CppException.RaiseExceptionIfNecessary(intPtr);
                 // The invoke call returns value types boxed, so the bool is read through the
                 // unboxed pointer.
-                return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(intPtr2);
+                return *(bool*)IL2CPP.il2cpp_object_unbox(intPtr2);
             }
         }
 
@@ -70,10 +70,9 @@ namespace PelreTix.EpicOnlineServices
                 IntPtr intPtr;
                 IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_GroupLabels_Public_get_Il2CppStringArray_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out intPtr);
                 Il2CppException.RaiseExceptionIfNecessary(intPtr);
-                IntPtr intPtr3 = intPtr2;
                 // A null native array becomes null here instead of a wrapper around a zero
                 // pointer.
-                return (intPtr2 == default(IntPtr)) ? null : Il2CppObjectPool.Get<Il2CppStringArray>(intPtr3);
+                return (intPtr2 == default(IntPtr)) ? null : Il2CppObjectPool.Get<Il2CppStringArray>(intPtr2);
             }
         }
 
@@ -91,7 +90,7 @@ namespace PelreTix.EpicOnlineServices
                 // Reads the field directly at its runtime offset, bypassing the native Label
                 // getter.
                 IntPtr ptr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Label_k__BackingField));
-                return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(void*)ptr);
+                return IL2CPP.Il2CppStringToManaged(*(IntPtr*)ptr);
             }
             set
             {
@@ -107,7 +106,7 @@ namespace PelreTix.EpicOnlineServices
             get
             {
                 IntPtr ptr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Collapsible_k__BackingField));
-                return *(bool*)(void*)ptr;
+                return *(bool*)ptr;
             }
             // A bool holds no reference, so this store is written directly without a write
             // barrier.
@@ -122,7 +121,7 @@ namespace PelreTix.EpicOnlineServices
             get
             {
                 IntPtr ptr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__GroupLabels_k__BackingField));
-                IntPtr intPtr = *(IntPtr*)(void*)ptr;
+                IntPtr intPtr = *(IntPtr*)ptr;
                 // Same null rule as GroupLabels: a zero pointer yields null.
                 return (intPtr == default(IntPtr)) ? null : Il2CppObjectPool.Get<Il2CppStringArray>(intPtr);
             }

@@ -34,7 +34,7 @@ public class GuidConverter : global::Newtonsoft.Json.JsonConverter
         args[2] = IL2CPP.Il2CppObjectBaseToPtr(serializer);
         // Looks up the method on the object's own class, so a native subclass override runs
         // instead of the base method.
-        IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_WriteJson_Public_Virtual_Void_JsonWriter_Object_JsonSerializer_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out var exc);
+        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_WriteJson_Public_Virtual_Void_JsonWriter_Object_JsonSerializer_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out var exc);
         // A native exception is rethrown here as a managed exception, so failures surface at this
         // call.
         Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -50,7 +50,6 @@ public class GuidConverter : global::Newtonsoft.Json.JsonConverter
         args[3] = IL2CPP.Il2CppObjectBaseToPtr(serializer);
         IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_ReadJson_Public_Virtual_Object_JsonReader_Type_Object_JsonSerializer_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out var exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        IntPtr intPtr = ptr;
         global::Il2CppSystem.Object result;
         // A zero pointer means the native method returned null; only a non-zero pointer is
         // wrapped.
@@ -61,7 +60,7 @@ public class GuidConverter : global::Newtonsoft.Json.JsonConverter
         else
         {
             // The pool returns a wrapper for the native object rather than a copy of its data.
-            result = global::Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<global::Il2CppSystem.Object>(intPtr);
+            result = global::Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<global::Il2CppSystem.Object>(ptr);
         }
         return result;
     }
@@ -75,7 +74,7 @@ public class GuidConverter : global::Newtonsoft.Json.JsonConverter
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The bool comes back boxed in a native object; unboxing gives a pointer to the stored
         // value, which is read here.
-        return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(ptr);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr);
     }
 
     /// <summary>

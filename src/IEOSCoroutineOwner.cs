@@ -21,7 +21,7 @@ namespace PelreTix.EpicOnlineServices
 
         public virtual unsafe void StartCoroutine(Il2CppSystem.Collections.IEnumerator routine)
         {
-            nint self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             nint* args = stackalloc nint[1];
             args[0] = IL2CPP.Il2CppObjectBaseToPtr(routine);
             // Resolving the virtual slot on the actual object makes the call reach the

@@ -27,7 +27,7 @@ public class ListOfStringsToAuthScopeFlags : ListOfStringsToEnumConverter<global
         // A native exception is rethrown as a managed one before the boxed result is read.
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The enum value is copied out of the native box.
-        return *(global::Epic.OnlineServices.Auth.AuthScopeFlags*)(void*)IL2CPP.il2cpp_object_unbox(ptr);
+        return *(global::Epic.OnlineServices.Auth.AuthScopeFlags*)IL2CPP.il2cpp_object_unbox(ptr);
     }
 
     static ListOfStringsToAuthScopeFlags()

@@ -28,7 +28,7 @@ public class ListOfStringsToInputStateButtonFlags : ListOfStringsToEnumConverter
         // A native exception is rethrown as a managed one before the boxed result is read.
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The enum value is copied out of the native box.
-        return *(global::Epic.OnlineServices.UI.InputStateButtonFlags*)(void*)IL2CPP.il2cpp_object_unbox(ptr);
+        return *(global::Epic.OnlineServices.UI.InputStateButtonFlags*)IL2CPP.il2cpp_object_unbox(ptr);
     }
 
     static ListOfStringsToInputStateButtonFlags()

@@ -30,7 +30,7 @@ public class ListOfStringsToIntegratedPlatformManagementFlags : ListOfStringsToE
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The flags return boxed. The value is copied out of the box and returned as the enum
         // type.
-        return *(global::Epic.OnlineServices.IntegratedPlatform.IntegratedPlatformManagementFlags*)(void*)IL2CPP.il2cpp_object_unbox(ptr);
+        return *(global::Epic.OnlineServices.IntegratedPlatform.IntegratedPlatformManagementFlags*)IL2CPP.il2cpp_object_unbox(ptr);
     }
 
     static ListOfStringsToIntegratedPlatformManagementFlags()

@@ -29,7 +29,7 @@ public class ListOfStringsToPlatformFlags : ListOfStringsToEnumConverter<Wrapped
         // A native exception is rethrown as a managed one before the boxed result is read.
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The value is copied out of the native box as WrappedPlatformFlags.
-        return *(WrappedPlatformFlags*)(void*)IL2CPP.il2cpp_object_unbox(ptr);
+        return *(WrappedPlatformFlags*)IL2CPP.il2cpp_object_unbox(ptr);
     }
 
     static ListOfStringsToPlatformFlags()

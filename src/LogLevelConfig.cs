@@ -56,7 +56,7 @@ public class LogCategoryLevelPair : Il2CppSystem.Object
 			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Category));
 			// Strings are copied on each read, so changing the returned string does not change the
 			// native field.
-			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(void*)intPtr);
+			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)intPtr);
 		}
 		set
 		{
@@ -71,7 +71,7 @@ public class LogCategoryLevelPair : Il2CppSystem.Object
 		get
 		{
 			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Level));
-			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(void*)intPtr);
+			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)intPtr);
 		}
 		set
 		{
@@ -125,8 +125,7 @@ public class LogLevelConfig : Config
 			IntPtr exc = default(IntPtr);
 			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___cctor_b__0_0_Internal_LogLevelConfig_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			IntPtr intPtr2 = intPtr;
-			return (intPtr == IntPtr.Zero) ? null : Il2CppObjectPool.Get<LogLevelConfig>(intPtr2);
+			return (intPtr == IntPtr.Zero) ? null : Il2CppObjectPool.Get<LogLevelConfig>(intPtr);
 		}
 
 		public __c(IntPtr pointer)
@@ -143,8 +142,7 @@ public class LogLevelConfig : Config
 			{
 				IntPtr value;
 				IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9, &value);
-				IntPtr intPtr = value;
-				return (value == IntPtr.Zero) ? null : Il2CppObjectPool.Get<__c>(intPtr);
+				return (value == IntPtr.Zero) ? null : Il2CppObjectPool.Get<__c>(value);
 			}
 			set
 			{
@@ -187,7 +185,7 @@ public class LogLevelConfig : Config
 		get
 		{
 			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_LogCategoryLevelPairs));
-			IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			// A null result means the native field holds no list, not that the list is empty.
 			return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<LogCategoryLevelPair>>(intPtr2);
 		}

@@ -53,8 +53,7 @@ public class PS5Config : PlatformConfig
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			nint intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___cctor_b__4_0_Internal_PS5Config_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			nint value = intPtr;
-			return (value != 0) ? Il2CppObjectPool.Get<PS5Config>(value) : null;
+			return (intPtr != 0) ? Il2CppObjectPool.Get<PS5Config>(intPtr) : null;
 		}
 
 		static __c()
@@ -94,11 +93,11 @@ public class PS5Config : PlatformConfig
 	{
 		get
 		{
-			return *(byte*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)(void*)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_IsPSPlusRequired)) != 0;
+			return *(byte*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_IsPSPlusRequired)) != 0;
 		}
 		set
 		{
-			*(byte*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)(void*)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_IsPSPlusRequired)) = (byte)(value ? 1 : 0);
+			*(byte*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_IsPSPlusRequired)) = (byte)(value ? 1 : 0);
 		}
 	}
 
@@ -108,14 +107,14 @@ public class PS5Config : PlatformConfig
 		{
 			// Reads the native string reference stored at the field's offset and converts it to a
 			// managed string.
-			return IL2CPP.Il2CppStringToManaged(*(nint*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)(void*)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientID)));
+			return IL2CPP.Il2CppStringToManaged(*(nint*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientID)));
 		}
 		set
 		{
 			// The string reference is stored into a heap object, so it goes through the GC write
 			// barrier. Without it the native collector may not track the new string.
 			nint num = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(num, (nint)((byte*)num + (nint)(void*)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientID)), IL2CPP.ManagedStringToIl2Cpp(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(num, (nint)((byte*)num + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientID)), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -123,12 +122,12 @@ public class PS5Config : PlatformConfig
 	{
 		get
 		{
-			return IL2CPP.Il2CppStringToManaged(*(nint*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)(void*)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientSecret)));
+			return IL2CPP.Il2CppStringToManaged(*(nint*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientSecret)));
 		}
 		set
 		{
 			nint num = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(num, (nint)((byte*)num + (nint)(void*)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientSecret)), IL2CPP.ManagedStringToIl2Cpp(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(num, (nint)((byte*)num + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientSecret)), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -137,7 +136,7 @@ public class PS5Config : PlatformConfig
 	public static unsafe void InitializationRoutine()
 	{
 		// Static native method, so the instance pointer passed is zero.
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_InitializationRoutine_Private_Static_Void_0, (nint)0u, null, out var exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_InitializationRoutine_Private_Static_Void_0, IntPtr.Zero, null, out var exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
@@ -160,7 +159,7 @@ public class PS5Config : PlatformConfig
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The native call returns the enum boxed. It is unboxed and read as
 		// IntegratedPlatformManagementFlags.
-		return *(IntegratedPlatformManagementFlags*)(void*)IL2CPP.il2cpp_object_unbox(num);
+		return *(IntegratedPlatformManagementFlags*)IL2CPP.il2cpp_object_unbox(num);
 	}
 
 	static PS5Config()

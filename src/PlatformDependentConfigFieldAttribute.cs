@@ -132,14 +132,14 @@ public class PlatformDependentConfigFieldAttribute : Il2CppSystem.Attribute
 		get
 		{
 			// Reads the backing field directly at its runtime offset, bypassing the native getter.
-			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(void*)((nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__Label_k__BackingField)));
+			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__Label_k__BackingField)));
 		}
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The write barrier lets the native collector track the new string reference. Each set
 			// allocates a new native string from the managed value.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((nint)intPtr + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__Label_k__BackingField)), IL2CPP.ManagedStringToIl2Cpp(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__Label_k__BackingField), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -147,12 +147,12 @@ public class PlatformDependentConfigFieldAttribute : Il2CppSystem.Attribute
 	{
 		get
 		{
-			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(void*)((nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__ToolTip_k__BackingField)));
+			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__ToolTip_k__BackingField)));
 		}
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((nint)intPtr + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__ToolTip_k__BackingField)), IL2CPP.ManagedStringToIl2Cpp(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__ToolTip_k__BackingField), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -160,12 +160,12 @@ public class PlatformDependentConfigFieldAttribute : Il2CppSystem.Attribute
 	{
 		get
 		{
-			return *(int*)(void*)((nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__Group_k__BackingField));
+			return *(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__Group_k__BackingField));
 		}
 		// A plain int store needs no write barrier because no object reference is written.
 		set
 		{
-			*(int*)((nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__Group_k__BackingField)) = value;
+			*(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__Group_k__BackingField)) = value;
 		}
 	}
 
@@ -173,11 +173,11 @@ public class PlatformDependentConfigFieldAttribute : Il2CppSystem.Attribute
 	{
 		get
 		{
-			return *(ConfigFieldType*)(void*)((nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__FieldType_k__BackingField));
+			return *(ConfigFieldType*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__FieldType_k__BackingField));
 		}
 		set
 		{
-			*(ConfigFieldType*)((nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__FieldType_k__BackingField)) = value;
+			*(ConfigFieldType*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__FieldType_k__BackingField)) = value;
 		}
 	}
 }

@@ -90,11 +90,10 @@ public sealed class SandboxId : Il2CppSystem.ValueType
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             IntPtr exc = default(IntPtr);
-            // One pointer-sized slot holds the single argument; the expression reduces to a length
-            // of 1.
-            IntPtr* ptr3 = stackalloc IntPtr[(int)(1u * 8) / 8];
+            // One pointer-sized slot holds the single argument.
+            IntPtr* ptr3 = stackalloc IntPtr[1];
             *ptr3 = IL2CPP.ManagedStringToIl2Cpp(value);
-            IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_Value_Public_set_Void_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr3, out exc);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_Value_Public_set_Void_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr3, out exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
     }
@@ -110,7 +109,7 @@ public sealed class SandboxId : Il2CppSystem.ValueType
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The native call returns a boxed bool, so the result is unboxed and read in place;
         // reading the returned pointer directly would read the box header instead of the value.
-        return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(ptr3);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr3);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -118,13 +117,13 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     public static unsafe bool IsNullOrEmpty(string sandboxString)
     {
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr3 = stackalloc IntPtr[(int)(1u * 8) / 8];
+        IntPtr* ptr3 = stackalloc IntPtr[1];
         *ptr3 = IL2CPP.ManagedStringToIl2Cpp(sandboxString);
         // Static methods are invoked with a zero receiver pointer; only the argument array carries
         // data.
         IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsNullOrEmpty_Public_Static_Boolean_String_0, IntPtr.Zero, (void**)ptr3, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(ptr5);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr5);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -132,11 +131,11 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     public static unsafe bool IsNullOrEmpty(SandboxId sandboxId)
     {
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr3 = stackalloc IntPtr[(int)(1u * 8) / 8];
+        IntPtr* ptr3 = stackalloc IntPtr[1];
         *ptr3 = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(sandboxId));
         IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsNullOrEmpty_Public_Static_Boolean_SandboxId_0, IntPtr.Zero, (void**)ptr3, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(ptr5);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr5);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -144,7 +143,7 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     public static unsafe SandboxId FromString(string sandboxString)
     {
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr3 = stackalloc IntPtr[(int)(1u * 8) / 8];
+        IntPtr* ptr3 = stackalloc IntPtr[1];
         *ptr3 = IL2CPP.ManagedStringToIl2Cpp(sandboxString);
         IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_FromString_Public_Static_SandboxId_String_0, IntPtr.Zero, (void**)ptr3, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -164,7 +163,7 @@ public sealed class SandboxId : Il2CppSystem.ValueType
             IntPtr* ptr = stackalloc IntPtr[0];
             IntPtr ptr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_IsEmpty_Public_get_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, out exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
-            return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(ptr3);
+            return *(bool*)IL2CPP.il2cpp_object_unbox(ptr3);
         }
     }
     
@@ -174,11 +173,11 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr3 = stackalloc IntPtr[(int)(1u * 8) / 8];
+        IntPtr* ptr3 = stackalloc IntPtr[1];
         *ptr3 = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(other));
         IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Virtual_Final_New_Boolean_SandboxId_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr3, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(ptr5);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr5);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -187,11 +186,11 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr3 = stackalloc IntPtr[(int)(1u * 8) / 8];
+        IntPtr* ptr3 = stackalloc IntPtr[1];
         *ptr3 = IL2CPP.Il2CppObjectBaseToPtr(obj);
         IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_Object_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr3, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(ptr5);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr5);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -204,7 +203,7 @@ public sealed class SandboxId : Il2CppSystem.ValueType
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The hash comes back boxed like every other return value, so it is unboxed before being
         // read as a 32-bit integer.
-        return *(int*)(void*)IL2CPP.il2cpp_object_unbox(ptr3);
+        return *(int*)IL2CPP.il2cpp_object_unbox(ptr3);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(1)]
@@ -238,11 +237,11 @@ public sealed class SandboxId : Il2CppSystem.ValueType
             // Reads the string reference stored at the field's offset inside the native object and
             // copies it into a managed string; the offset comes from the runtime, so this follows
             // the native layout rather than any managed layout.
-            return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(void*)((nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__value)));
+            return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__value)));
         }
         set
         {
-            IntPtr ptr = (IntPtr)IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // Storing a string reference into a native object must go through the GC write barrier
             // so the runtime's collector sees the new reference; a plain pointer write could let
             // the string be collected or missed while still referenced.

@@ -67,7 +67,7 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The native call returns a boxed boolean, which must be unboxed rather than read as an
 		// object pointer.
-		return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(intPtr2);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(intPtr2);
 	}
 
 	[CallerCount(0)]
@@ -87,10 +87,9 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 		intPtr[3] = IL2CPP.Il2CppObjectBaseToPtr(serializer);
 		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_ReadJson_Public_Virtual_Object_JsonReader_Type_Object_JsonSerializer_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
-		IntPtr intPtr3 = intPtr2;
 		// A zero result maps to null; otherwise the pooled proxy for that native object is
 		// returned.
-		return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(intPtr3);
+		return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(intPtr2);
 	}
 
 	[CallerCount(0)]
@@ -104,8 +103,7 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 		// Static method, so the instance pointer is zero and no virtual lookup is done.
 		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ConvertToken_Private_Static_Object_JToken_Type_0, IntPtr.Zero, (void**)intPtr, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
-		IntPtr intPtr3 = intPtr2;
-		return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(intPtr3);
+		return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(intPtr2);
 	}
 
 	[CallerCount(0)]
@@ -146,7 +144,7 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 		{
 			// The field offset is looked up at run time, so the read follows the native layout.
 			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__targetType));
-			IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Type>(intPtr2);
 		}
 		set
@@ -163,7 +161,7 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 		get
 		{
 			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__underlyingType));
-			IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Type>(intPtr2);
 		}
 		set

@@ -41,12 +41,11 @@ namespace PelreTix.EpicOnlineServices
         {
             // A null request becomes a zero pointer in the argument slot; the native constructor
             // decides how to treat it.
-            Il2CppObjectBase arg = instance;
             void** ptr = stackalloc void*[1];
-            *ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(arg);
+            *ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(instance);
             // Native exceptions come back through the out value and are rethrown as managed
             // exceptions on the next line.
-            IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr__ctor_Public_Void_TitleStorageFileTransferRequest_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out var value);
+            IL2CPP.il2cpp_runtime_invoke(TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr__ctor_Public_Void_TitleStorageFileTransferRequest_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out var value);
             Il2CppException.RaiseExceptionIfNecessary(value);
         }
 
@@ -58,15 +57,13 @@ namespace PelreTix.EpicOnlineServices
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 653486, XrefRangeEnd = 653488, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe static implicit operator TitleStorageFileTransferRequestWrapper(TitleStorageFileTransferRequest instance)
         {
-            Il2CppObjectBase arg = instance;
             void** ptr = stackalloc void*[1];
-            *ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(arg);
+            *ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(instance);
             IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr_op_Implicit_Public_Static_TitleStorageFileTransferRequestWrapper_TitleStorageFileTransferRequest_0, IntPtr.Zero, ptr, out var value);
             Il2CppException.RaiseExceptionIfNecessary(value);
-            IntPtr ptr3 = ptr2;
             // The object pool returns a managed proxy for the native pointer instead of a raw
             // IntPtr.
-            return (ptr3 != IntPtr.Zero) ? Il2CppObjectPool.Get<TitleStorageFileTransferRequestWrapper>(ptr3) : null;
+            return (ptr2 != IntPtr.Zero) ? Il2CppObjectPool.Get<TitleStorageFileTransferRequestWrapper>(ptr2) : null;
         }
 
         /// <summary>
@@ -96,7 +93,7 @@ namespace PelreTix.EpicOnlineServices
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             void** args = null;
-            IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr_Release_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, out var value);
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr_Release_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, out var value);
             Il2CppException.RaiseExceptionIfNecessary(value);
         }
 

@@ -142,7 +142,7 @@ namespace PelreTix.EpicOnlineServices
         public unsafe WrappedInitializeThreadAffinity() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<WrappedInitializeThreadAffinity>.NativeClassPtr))
         {
             void** args = null;
-            IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(WrappedInitializeThreadAffinity.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, out IntPtr ex);
+            IL2CPP.il2cpp_runtime_invoke(WrappedInitializeThreadAffinity.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, out IntPtr ex);
             Il2CppException.RaiseExceptionIfNecessary(ex);
         }
 

@@ -32,12 +32,12 @@ namespace PelreTix.EpicOnlineServices.Utility
                 IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_s_serializerSettings, ((void*) (&jsonSerializerSettingsPtr)));
                 // A zero pointer means the field is unset and maps to null; otherwise the pooled
                 // wrapper for that pointer is returned.
-                return jsonSerializerSettingsPtr == IntPtr.Zero ? null : Il2CppObjectPool.Get<JsonSerializerSettings>((jsonSerializerSettingsPtr));
+                return jsonSerializerSettingsPtr == IntPtr.Zero ? null : Il2CppObjectPool.Get<JsonSerializerSettings>(jsonSerializerSettingsPtr);
             }
 
             set
                 => IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr_s_serializerSettings,
-                    (void*)IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)value));
+                    (void*)IL2CPP.Il2CppObjectBaseToPtr(value));
         }
         
         /// <summary>

@@ -60,7 +60,7 @@ public class Named<T> : Il2CppSystem.Object
         // accessor.
         __args[0] = IL2CPP.Il2CppObjectBaseToPtr(value);
 
-        var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_add_NameChanged_Public_add_Void_EventHandler_1_ValueChangedEventArgs_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_add_NameChanged_Public_add_Void_EventHandler_1_ValueChangedEventArgs_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         // A native exception is rethrown as a managed one, so the caller sees failures of the
         // subscription.
@@ -82,7 +82,7 @@ public class Named<T> : Il2CppSystem.Object
         // left for the native accessor to handle.
         __args[0] = IL2CPP.Il2CppObjectBaseToPtr(value);
 
-        var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_remove_NameChanged_Public_rem_Void_EventHandler_1_ValueChangedEventArgs_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_remove_NameChanged_Public_rem_Void_EventHandler_1_ValueChangedEventArgs_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
@@ -122,7 +122,7 @@ public class Named<T> : Il2CppSystem.Object
             // The managed string is copied into a new native string on every set.
             __args[0] = IL2CPP.ManagedStringToIl2Cpp(value);
 
-            var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_Name_Private_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_Name_Private_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
             Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
@@ -148,7 +148,7 @@ public class Named<T> : Il2CppSystem.Object
 
         // The native int result comes back boxed and is unboxed here; a nonzero pointer is needed
         // from the call.
-        return *(int*)(void*)IL2CPP.il2cpp_object_unbox(__result);
+        return *(int*)IL2CPP.il2cpp_object_unbox(__result);
     }
 
     [CallerCount(0)]
@@ -164,11 +164,11 @@ public class Named<T> : Il2CppSystem.Object
 
         // Equals(object) is resolved through the instance's virtual table, so a native subclass
         // override runs instead of the base method.
-        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), (IntPtr)NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_Object_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
+        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_Object_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
-        return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(__result);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(__result);
     }
 
     [CallerCount(0)]
@@ -189,7 +189,7 @@ public class Named<T> : Il2CppSystem.Object
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
-        return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(__result);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(__result);
     }
 
     [CallerCount(0)]
@@ -204,11 +204,11 @@ public class Named<T> : Il2CppSystem.Object
 
         // GetHashCode dispatches virtually like Equals(object), keeping the two consistent for
         // native subclasses that override both.
-        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), (IntPtr)NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
+        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
-        return *(int*)(void*)IL2CPP.il2cpp_object_unbox(__result);
+        return *(int*)IL2CPP.il2cpp_object_unbox(__result);
     }
 
     [CallerCount(0)]
@@ -222,7 +222,7 @@ public class Named<T> : Il2CppSystem.Object
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 
         // ToString also dispatches virtually, so a native override decides the text.
-        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), (IntPtr)NativeMethodInfoPtr_ToString_Public_Virtual_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
+        var __result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_ToString_Public_Virtual_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out il2cppException);
 
         Il2CppException.RaiseExceptionIfNecessary(il2cppException);
 
@@ -242,7 +242,7 @@ public class Named<T> : Il2CppSystem.Object
         // The native generic class is closed over T's native class, so
         // Il2CppClassPointerStore<T>.NativeClassPtr must already be set when this runs; every
         // later field and method lookup depends on this pointer.
-        Il2CppClassPointerStore<Named<T>>.NativeClassPtr = IL2CPP.il2cpp_class_from_type(Il2CppSystem.Type.internal_from_handle((IntPtr)IL2CPP.il2cpp_class_get_type(IL2CPP.GetIl2CppClass("com.pelretix.eos.core.dll", "PelreTix.Common", "Named`1"))).MakeGenericType(new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[1] { Il2CppSystem.Type.internal_from_handle((IntPtr)IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T>.NativeClassPtr)) })).TypeHandle.value);
+        Il2CppClassPointerStore<Named<T>>.NativeClassPtr = IL2CPP.il2cpp_class_from_type(Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(IL2CPP.GetIl2CppClass("com.pelretix.eos.core.dll", "PelreTix.Common", "Named`1"))).MakeGenericType(new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[1] { Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T>.NativeClassPtr)) })).TypeHandle.value);
         // Class initialization runs before any field or method lookup so the native static state
         // exists before the first call.
         IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<Named<T>>.NativeClassPtr);
@@ -273,7 +273,7 @@ public class Named<T> : Il2CppSystem.Object
             // The field offset is added to the object's base address; the slot holds a native
             // delegate pointer, or zero when no handler is subscribed.
             IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NameChanged);
-            IntPtr objectPointer2 = *(IntPtr*)(void*)objectPointer;
+            IntPtr objectPointer2 = *(IntPtr*)objectPointer;
             // A zero slot maps to null instead of a wrapper around an empty pointer.
             return (objectPointer2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.EventHandler<ValueChangedEventArgs<global::System.String>>>(objectPointer2);
         }
@@ -282,7 +282,7 @@ public class Named<T> : Il2CppSystem.Object
             IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // The write goes through the GC write barrier so the native collector tracks the new
             // delegate reference; a plain store could let it be collected while still referenced.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NameChanged)), IL2CPP.Il2CppObjectBaseToPtr(value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NameChanged)), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
 
@@ -293,14 +293,14 @@ public class Named<T> : Il2CppSystem.Object
             IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Name_k__BackingField);
             // This reads the backing field straight from memory, skipping the native Name getter
             // and any logic inside it.
-            return IL2CPP.Il2CppStringToManaged(*(IntPtr*)(void*)objectPointer);
+            return IL2CPP.Il2CppStringToManaged(*(IntPtr*)objectPointer);
         }
         set
         {
             IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // Writing the backing field skips the native setter, so NameChanged subscribers are
             // not notified of this change.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Name_k__BackingField)), IL2CPP.ManagedStringToIl2Cpp(value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Name_k__BackingField)), IL2CPP.ManagedStringToIl2Cpp(value));
         }
     }
 

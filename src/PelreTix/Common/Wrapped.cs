@@ -36,7 +36,7 @@ public class Wrapped<T> : Il2CppSystem.Object where T : new()
         var il2cpp_args = (void**)null;
         System.IntPtr exc;
         // Throws if this wrapper holds no native object.
-        var asmRet = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Unwrap_Public_T_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)il2cpp_args, out exc);
+        var asmRet = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Unwrap_Public_T_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), il2cpp_args, out exc);
         Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
         // runtime_invoke boxes value-type results, hence the boxed flag and no field-slot flag.
         return Il2CppInterop.Runtime.IL2CPP.PointerToValueGeneric<T>(asmRet, false, true);
@@ -51,7 +51,7 @@ public class Wrapped<T> : Il2CppSystem.Object where T : new()
     {
         var il2cpp_args = (void**)null;
         System.IntPtr exc;
-        var asmRet = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)il2cpp_args, out exc);
+        Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Protected_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), il2cpp_args, out exc);
         Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
