@@ -36,12 +36,12 @@ namespace PelreTix.EpicOnlineServices
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr intPtr;
-                // An exception thrown inside the native getter comes back through intPtr and is
+                IntPtr exc;
+                // An exception thrown inside the native getter comes back through exc and is
                 // rethrown as a managed exception before the result is read.
-                IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Label_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out intPtr);
-                Il2CppException.RaiseExceptionIfNecessary(intPtr);
-                return IL2CPP.Il2CppStringToManaged(intPtr2);
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Label_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exc);
+                Il2CppException.RaiseExceptionIfNecessary(exc);
+                return IL2CPP.Il2CppStringToManaged(result);
             }
         }
 
@@ -51,12 +51,12 @@ namespace PelreTix.EpicOnlineServices
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr intPtr;
-                IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Collapsible_Public_get_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out intPtr);
-                Il2CppException.RaiseExceptionIfNecessary(intPtr);
+                IntPtr exc;
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Collapsible_Public_get_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exc);
+                Il2CppException.RaiseExceptionIfNecessary(exc);
                 // The invoke call returns value types boxed, so the bool is read through the
                 // unboxed pointer.
-                return *(bool*)IL2CPP.il2cpp_object_unbox(intPtr2);
+                return *(bool*)IL2CPP.il2cpp_object_unbox(result);
             }
         }
 
@@ -67,12 +67,12 @@ namespace PelreTix.EpicOnlineServices
             get
             {
                 IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-                IntPtr intPtr;
-                IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_GroupLabels_Public_get_Il2CppStringArray_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out intPtr);
-                Il2CppException.RaiseExceptionIfNecessary(intPtr);
+                IntPtr exc;
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_GroupLabels_Public_get_Il2CppStringArray_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exc);
+                Il2CppException.RaiseExceptionIfNecessary(exc);
                 // A null native array becomes null here instead of a wrapper around a zero
                 // pointer.
-                return (intPtr2 == default(IntPtr)) ? null : Il2CppObjectPool.Get<Il2CppStringArray>(intPtr2);
+                return (result == default(IntPtr)) ? null : Il2CppObjectPool.Get<Il2CppStringArray>(result);
             }
         }
 
@@ -94,10 +94,10 @@ namespace PelreTix.EpicOnlineServices
             }
             set
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // Reference stores go through the GC write barrier so the native collector sees
                 // the new string.
-                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Label_k__BackingField)), IL2CPP.ManagedStringToIl2Cpp(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Label_k__BackingField)), IL2CPP.ManagedStringToIl2Cpp(value));
             }
         }
 
@@ -121,16 +121,16 @@ namespace PelreTix.EpicOnlineServices
             get
             {
                 IntPtr ptr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__GroupLabels_k__BackingField));
-                IntPtr intPtr = *(IntPtr*)ptr;
+                IntPtr valuePtr = *(IntPtr*)ptr;
                 // Same null rule as GroupLabels: a zero pointer yields null.
-                return (intPtr == default(IntPtr)) ? null : Il2CppObjectPool.Get<Il2CppStringArray>(intPtr);
+                return (valuePtr == default(IntPtr)) ? null : Il2CppObjectPool.Get<Il2CppStringArray>(valuePtr);
             }
             set
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // Goes through the write barrier, as for Label, so the collector tracks the new
                 // array reference.
-                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__GroupLabels_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__GroupLabels_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 

@@ -20,9 +20,9 @@ namespace PelreTix.EpicOnlineServices
         [CallerCount(0)]
 		public unsafe ExpandFieldAttribute() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ExpandFieldAttribute>.NativeClassPtr))
 		{
-			IntPtr intPtr;
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out intPtr);
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr exc;
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
         /// <summary>

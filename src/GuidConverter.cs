@@ -109,10 +109,10 @@ public class GuidConverter : global::Newtonsoft.Json.JsonConverter
     public unsafe GuidConverter()
         : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<GuidConverter>.NativeClassPtr))
     {
-        IntPtr intPtr = default(IntPtr);
-        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out intPtr);
+        IntPtr exc = default(IntPtr);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exc);
         // If the native constructor throws, the exception is raised here and the new wrapper is
         // not returned.
-        Il2CppException.RaiseExceptionIfNecessary(intPtr);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 }

@@ -53,9 +53,9 @@ public class ListOfStringsToInputStateButtonFlags : ListOfStringsToEnumConverter
     public unsafe ListOfStringsToInputStateButtonFlags()
         : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ListOfStringsToInputStateButtonFlags>.NativeClassPtr))
     {
-        IntPtr intPtr = default(IntPtr);
+        IntPtr exc = default(IntPtr);
         // Runs the native constructor with no arguments on the object allocated just before.
-        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out intPtr);
-        Il2CppException.RaiseExceptionIfNecessary(intPtr);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exc);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 }

@@ -37,10 +37,10 @@ public class LogCategoryLevelPair : Il2CppSystem.Object
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<LogCategoryLevelPair>.NativeClassPtr))
 	{
 		IntPtr exc = default(IntPtr);
-		IntPtr* intPtr = stackalloc IntPtr[2];
-		*intPtr = IL2CPP.ManagedStringToIl2Cpp(category);
-		intPtr[1] = IL2CPP.ManagedStringToIl2Cpp(level);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out exc);
+		IntPtr* args = stackalloc IntPtr[2];
+		*args = IL2CPP.ManagedStringToIl2Cpp(category);
+		args[1] = IL2CPP.ManagedStringToIl2Cpp(level);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
@@ -53,16 +53,16 @@ public class LogCategoryLevelPair : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Category));
+			IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Category));
 			// Strings are copied on each read, so changing the returned string does not change the
 			// native field.
-			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)intPtr);
+			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)fieldPtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Each assignment makes a new native string and stores it through the write barrier.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Category)), IL2CPP.ManagedStringToIl2Cpp(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Category)), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -70,13 +70,13 @@ public class LogCategoryLevelPair : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Level));
-			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)intPtr);
+			IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Level));
+			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)fieldPtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Level)), IL2CPP.ManagedStringToIl2Cpp(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Level)), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 }
@@ -123,9 +123,9 @@ public class LogLevelConfig : Config
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr exc = default(IntPtr);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___cctor_b__0_0_Internal_LogLevelConfig_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___cctor_b__0_0_Internal_LogLevelConfig_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			return (intPtr == IntPtr.Zero) ? null : Il2CppObjectPool.Get<LogLevelConfig>(intPtr);
+			return (result == IntPtr.Zero) ? null : Il2CppObjectPool.Get<LogLevelConfig>(result);
 		}
 
 		public __c(IntPtr pointer)
@@ -184,15 +184,15 @@ public class LogLevelConfig : Config
 	{
 		get
 		{
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_LogCategoryLevelPairs));
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
+			IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_LogCategoryLevelPairs));
+			IntPtr valuePtr = *(IntPtr*)fieldPtr;
 			// A null result means the native field holds no list, not that the list is empty.
-			return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<LogCategoryLevelPair>>(intPtr2);
+			return (valuePtr == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<LogCategoryLevelPair>>(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_LogCategoryLevelPairs)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_LogCategoryLevelPairs)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 }

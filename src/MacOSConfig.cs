@@ -63,9 +63,9 @@ public class MacOSConfig : PlatformConfig
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Takes no arguments. A zero result comes back as null instead of a wrapper.
-			nint intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___cctor_b__0_0_Internal_MacOSConfig_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
+			nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___cctor_b__0_0_Internal_MacOSConfig_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			return (intPtr != 0) ? Il2CppObjectPool.Get<MacOSConfig>(intPtr) : null;
+			return (result != 0) ? Il2CppObjectPool.Get<MacOSConfig>(result) : null;
 		}
 
 		/// <summary>

@@ -51,9 +51,9 @@ public class PS5Config : PlatformConfig
 		public unsafe PS5Config __cctor_b__4_0()
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			nint intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___cctor_b__4_0_Internal_PS5Config_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
+			nint result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___cctor_b__4_0_Internal_PS5Config_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			return (intPtr != 0) ? Il2CppObjectPool.Get<PS5Config>(intPtr) : null;
+			return (result != 0) ? Il2CppObjectPool.Get<PS5Config>(result) : null;
 		}
 
 		static __c()
@@ -113,8 +113,8 @@ public class PS5Config : PlatformConfig
 		{
 			// The string reference is stored into a heap object, so it goes through the GC write
 			// barrier. Without it the native collector may not track the new string.
-			nint num = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(num, (nint)((byte*)num + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientID)), IL2CPP.ManagedStringToIl2Cpp(value));
+			nint objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (nint)((byte*)objectPtr + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientID)), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -126,8 +126,8 @@ public class PS5Config : PlatformConfig
 		}
 		set
 		{
-			nint num = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(num, (nint)((byte*)num + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientSecret)), IL2CPP.ManagedStringToIl2Cpp(value));
+			nint objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (nint)((byte*)objectPtr + (nint)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_clientSecret)), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -155,11 +155,11 @@ public class PS5Config : PlatformConfig
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		// Resolves the override on the object's actual native class, so a derived native override
 		// runs instead of this class's version.
-		nint num = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetDefaultIntegratedPlatformManagementFlags_Public_Virtual_IntegratedPlatformManagementFlags_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
+		nint result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetDefaultIntegratedPlatformManagementFlags_Public_Virtual_IntegratedPlatformManagementFlags_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out var exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The native call returns the enum boxed. It is unboxed and read as
 		// IntegratedPlatformManagementFlags.
-		return *(IntegratedPlatformManagementFlags*)IL2CPP.il2cpp_object_unbox(num);
+		return *(IntegratedPlatformManagementFlags*)IL2CPP.il2cpp_object_unbox(result);
 	}
 
 	static PS5Config()

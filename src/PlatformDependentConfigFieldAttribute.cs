@@ -42,14 +42,14 @@ public class PlatformDependentConfigFieldAttribute : Il2CppSystem.Attribute
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr value;
-			// The runtime catches a native exception into the out value rather than throwing. The
-			// result pointer is only meaningful when that value is zero.
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(PlatformDependentConfigFieldAttribute.NativeMethodInfoPtr_get_Label_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out value);
+			IntPtr exc;
+			// The runtime catches a native exception into the out parameter rather than throwing.
+			// The result pointer is only meaningful when exc is zero.
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(PlatformDependentConfigFieldAttribute.NativeMethodInfoPtr_get_Label_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
 			// Runs before the result is converted, so a native failure surfaces as a managed
 			// exception instead of a read of an invalid result.
-			Il2CppException.RaiseExceptionIfNecessary(value);
-			return IL2CPP.Il2CppStringToManaged(intPtr);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
+			return IL2CPP.Il2CppStringToManaged(result);
 		}
 	}
 
@@ -60,10 +60,10 @@ public class PlatformDependentConfigFieldAttribute : Il2CppSystem.Attribute
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr value;
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(PlatformDependentConfigFieldAttribute.NativeMethodInfoPtr_get_ToolTip_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out value);
-			Il2CppException.RaiseExceptionIfNecessary(value);
-			return IL2CPP.Il2CppStringToManaged(intPtr);
+			IntPtr exc;
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(PlatformDependentConfigFieldAttribute.NativeMethodInfoPtr_get_ToolTip_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
+			return IL2CPP.Il2CppStringToManaged(result);
 		}
 	}
 
@@ -74,12 +74,12 @@ public class PlatformDependentConfigFieldAttribute : Il2CppSystem.Attribute
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr value;
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(PlatformDependentConfigFieldAttribute.NativeMethodInfoPtr_get_Group_Public_get_Int32_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out value);
-			Il2CppException.RaiseExceptionIfNecessary(value);
+			IntPtr exc;
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(PlatformDependentConfigFieldAttribute.NativeMethodInfoPtr_get_Group_Public_get_Int32_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The invoke returns value-type results boxed, so the int is read from the unboxed
 			// payload, not from the returned pointer.
-			return *(int*)IL2CPP.il2cpp_object_unbox(intPtr);
+			return *(int*)IL2CPP.il2cpp_object_unbox(result);
 		}
 	}
 
@@ -90,12 +90,12 @@ public class PlatformDependentConfigFieldAttribute : Il2CppSystem.Attribute
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr value;
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(PlatformDependentConfigFieldAttribute.NativeMethodInfoPtr_get_FieldType_Public_get_ConfigFieldType_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out value);
-			Il2CppException.RaiseExceptionIfNecessary(value);
+			IntPtr exc;
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(PlatformDependentConfigFieldAttribute.NativeMethodInfoPtr_get_FieldType_Public_get_ConfigFieldType_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// Reading through this pointer assumes ConfigFieldType has the same underlying size as
 			// the native enum.
-			return *(ConfigFieldType*)IL2CPP.il2cpp_object_unbox(intPtr);
+			return *(ConfigFieldType*)IL2CPP.il2cpp_object_unbox(result);
 		}
 	}
 
@@ -136,10 +136,10 @@ public class PlatformDependentConfigFieldAttribute : Il2CppSystem.Attribute
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The write barrier lets the native collector track the new string reference. Each set
 			// allocates a new native string from the managed value.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__Label_k__BackingField), IL2CPP.ManagedStringToIl2Cpp(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, objectPtr + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__Label_k__BackingField), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -151,8 +151,8 @@ public class PlatformDependentConfigFieldAttribute : Il2CppSystem.Attribute
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__ToolTip_k__BackingField), IL2CPP.ManagedStringToIl2Cpp(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, objectPtr + (nint)IL2CPP.il2cpp_field_get_offset(PlatformDependentConfigFieldAttribute.NativeFieldInfoPtr__ToolTip_k__BackingField), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 

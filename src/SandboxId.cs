@@ -73,15 +73,15 @@ public sealed class SandboxId : Il2CppSystem.ValueType
             IntPtr exc = default(IntPtr);
             // Calls without parameters still need an argument array pointer, so an empty stack
             // buffer is passed.
-            IntPtr* ptr = stackalloc IntPtr[0];
+            IntPtr* args = stackalloc IntPtr[0];
             // Instance methods of this value type are invoked on the unboxed data, not on the
             // boxed object, because the native method expects a pointer to the struct's fields as
             // its receiver.
-            IntPtr ptr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Value_Public_get_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, out exc);
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Value_Public_get_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
             // Any exception thrown inside the native method comes back through the out pointer and
             // is rethrown here as a managed exception, so a failure is never returned as a value.
             Il2CppException.RaiseExceptionIfNecessary(exc);
-            return IL2CPP.Il2CppStringToManaged(ptr3);
+            return IL2CPP.Il2CppStringToManaged(result);
         }
         
         [global::Il2CppInterop.Common.Attributes.CallerCount(3)]
@@ -91,9 +91,9 @@ public sealed class SandboxId : Il2CppSystem.ValueType
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             IntPtr exc = default(IntPtr);
             // One pointer-sized slot holds the single argument.
-            IntPtr* ptr3 = stackalloc IntPtr[1];
-            *ptr3 = IL2CPP.ManagedStringToIl2Cpp(value);
-            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_Value_Public_set_Void_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr3, out exc);
+            IntPtr* args = stackalloc IntPtr[1];
+            *args = IL2CPP.ManagedStringToIl2Cpp(value);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_Value_Public_set_Void_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
     }
@@ -104,12 +104,12 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr = stackalloc IntPtr[0];
-        IntPtr ptr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsValid_Public_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, out exc);
+        IntPtr* args = stackalloc IntPtr[0];
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsValid_Public_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The native call returns a boxed bool, so the result is unboxed and read in place;
         // reading the returned pointer directly would read the box header instead of the value.
-        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr3);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(result);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -117,13 +117,13 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     public static unsafe bool IsNullOrEmpty(string sandboxString)
     {
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr3 = stackalloc IntPtr[1];
-        *ptr3 = IL2CPP.ManagedStringToIl2Cpp(sandboxString);
+        IntPtr* args = stackalloc IntPtr[1];
+        *args = IL2CPP.ManagedStringToIl2Cpp(sandboxString);
         // Static methods are invoked with a zero receiver pointer; only the argument array carries
         // data.
-        IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsNullOrEmpty_Public_Static_Boolean_String_0, IntPtr.Zero, (void**)ptr3, out exc);
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsNullOrEmpty_Public_Static_Boolean_String_0, IntPtr.Zero, (void**)args, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr5);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(result);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -131,11 +131,11 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     public static unsafe bool IsNullOrEmpty(SandboxId sandboxId)
     {
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr3 = stackalloc IntPtr[1];
-        *ptr3 = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(sandboxId));
-        IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsNullOrEmpty_Public_Static_Boolean_SandboxId_0, IntPtr.Zero, (void**)ptr3, out exc);
+        IntPtr* args = stackalloc IntPtr[1];
+        *args = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(sandboxId));
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_IsNullOrEmpty_Public_Static_Boolean_SandboxId_0, IntPtr.Zero, (void**)args, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr5);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(result);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -143,13 +143,13 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     public static unsafe SandboxId FromString(string sandboxString)
     {
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr3 = stackalloc IntPtr[1];
-        *ptr3 = IL2CPP.ManagedStringToIl2Cpp(sandboxString);
-        IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_FromString_Public_Static_SandboxId_String_0, IntPtr.Zero, (void**)ptr3, out exc);
+        IntPtr* args = stackalloc IntPtr[1];
+        *args = IL2CPP.ManagedStringToIl2Cpp(sandboxString);
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_FromString_Public_Static_SandboxId_String_0, IntPtr.Zero, (void**)args, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The returned pointer is wrapped as is, so the new wrapper refers to the object the
         // native call produced.
-        return new SandboxId(ptr5);
+        return new SandboxId(result);
     }
     
     public unsafe bool IsEmpty
@@ -160,10 +160,10 @@ public sealed class SandboxId : Il2CppSystem.ValueType
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             IntPtr exc = default(IntPtr);
-            IntPtr* ptr = stackalloc IntPtr[0];
-            IntPtr ptr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_IsEmpty_Public_get_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, out exc);
+            IntPtr* args = stackalloc IntPtr[0];
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_IsEmpty_Public_get_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
-            return *(bool*)IL2CPP.il2cpp_object_unbox(ptr3);
+            return *(bool*)IL2CPP.il2cpp_object_unbox(result);
         }
     }
     
@@ -173,11 +173,11 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr3 = stackalloc IntPtr[1];
-        *ptr3 = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(other));
-        IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Virtual_Final_New_Boolean_SandboxId_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr3, out exc);
+        IntPtr* args = stackalloc IntPtr[1];
+        *args = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(other));
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Virtual_Final_New_Boolean_SandboxId_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr5);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(result);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -186,11 +186,11 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr3 = stackalloc IntPtr[1];
-        *ptr3 = IL2CPP.Il2CppObjectBaseToPtr(obj);
-        IntPtr ptr5 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_Object_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr3, out exc);
+        IntPtr* args = stackalloc IntPtr[1];
+        *args = IL2CPP.Il2CppObjectBaseToPtr(obj);
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Virtual_Boolean_Object_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return *(bool*)IL2CPP.il2cpp_object_unbox(ptr5);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(result);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(0)]
@@ -198,12 +198,12 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr = stackalloc IntPtr[0];
-        IntPtr ptr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, out exc);
+        IntPtr* args = stackalloc IntPtr[0];
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The hash comes back boxed like every other return value, so it is unboxed before being
         // read as a 32-bit integer.
-        return *(int*)IL2CPP.il2cpp_object_unbox(ptr3);
+        return *(int*)IL2CPP.il2cpp_object_unbox(result);
     }
     
     [global::Il2CppInterop.Common.Attributes.CallerCount(1)]
@@ -212,10 +212,10 @@ public sealed class SandboxId : Il2CppSystem.ValueType
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exc = default(IntPtr);
-        IntPtr* ptr = stackalloc IntPtr[0];
-        IntPtr ptr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ToString_Public_Virtual_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, out exc);
+        IntPtr* args = stackalloc IntPtr[0];
+        IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ToString_Public_Virtual_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)args, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return IL2CPP.Il2CppStringToManaged(ptr3);
+        return IL2CPP.Il2CppStringToManaged(result);
     }
     
     public SandboxId(IntPtr pointer) : base(pointer)
@@ -241,11 +241,11 @@ public sealed class SandboxId : Il2CppSystem.ValueType
         }
         set
         {
-            IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // Storing a string reference into a native object must go through the GC write barrier
             // so the runtime's collector sees the new reference; a plain pointer write could let
             // the string be collected or missed while still referenced.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(ptr, ptr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__value), IL2CPP.ManagedStringToIl2Cpp(value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__value), IL2CPP.ManagedStringToIl2Cpp(value));
         }
     }
     

@@ -57,17 +57,17 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 		// Fails early on a proxy whose native object is gone, before anything is marshalled.
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
-		IntPtr* intPtr = stackalloc IntPtr[1];
-		*intPtr = IL2CPP.Il2CppObjectBaseToPtr(objectType);
+		IntPtr* args = stackalloc IntPtr[1];
+		*args = IL2CPP.Il2CppObjectBaseToPtr(objectType);
 		// Dispatch goes through the virtual slot of the actual native object, so a native subclass
 		// override runs instead of this base method.
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_CanConvert_Public_Virtual_Boolean_Type_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out exc);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_CanConvert_Public_Virtual_Boolean_Type_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
 		// A native exception is rethrown here as a managed one; the result is only read after this
 		// check.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The native call returns a boxed boolean, which must be unboxed rather than read as an
 		// object pointer.
-		return *(bool*)IL2CPP.il2cpp_object_unbox(intPtr2);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(result);
 	}
 
 	[CallerCount(0)]
@@ -78,18 +78,18 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 		IntPtr exc = default(IntPtr);
 		// Argument slots follow the native parameter order exactly: reader, type, existing value,
 		// serializer.
-		IntPtr* intPtr = stackalloc IntPtr[4];
-		*intPtr = IL2CPP.Il2CppObjectBaseToPtr(reader);
-		intPtr[1] = IL2CPP.Il2CppObjectBaseToPtr(objectType);
+		IntPtr* args = stackalloc IntPtr[4];
+		*args = IL2CPP.Il2CppObjectBaseToPtr(reader);
+		args[1] = IL2CPP.Il2CppObjectBaseToPtr(objectType);
 		// A null existing value is passed as a zero pointer, which the native side receives as
 		// null.
-		intPtr[2] = IL2CPP.Il2CppObjectBaseToPtr(existingValue);
-		intPtr[3] = IL2CPP.Il2CppObjectBaseToPtr(serializer);
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_ReadJson_Public_Virtual_Object_JsonReader_Type_Object_JsonSerializer_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out exc);
+		args[2] = IL2CPP.Il2CppObjectBaseToPtr(existingValue);
+		args[3] = IL2CPP.Il2CppObjectBaseToPtr(serializer);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_ReadJson_Public_Virtual_Object_JsonReader_Type_Object_JsonSerializer_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// A zero result maps to null; otherwise the pooled proxy for that native object is
 		// returned.
-		return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(intPtr2);
+		return (result == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(result);
 	}
 
 	[CallerCount(0)]
@@ -97,13 +97,13 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 	public unsafe static Il2CppSystem.Object ConvertToken(Newtonsoft.Json.Linq.JToken token, Il2CppSystem.Type targetType)
 	{
 		IntPtr exc = default(IntPtr);
-		IntPtr* intPtr = stackalloc IntPtr[2];
-		*intPtr = IL2CPP.Il2CppObjectBaseToPtr(token);
-		intPtr[1] = IL2CPP.Il2CppObjectBaseToPtr(targetType);
+		IntPtr* args = stackalloc IntPtr[2];
+		*args = IL2CPP.Il2CppObjectBaseToPtr(token);
+		args[1] = IL2CPP.Il2CppObjectBaseToPtr(targetType);
 		// Static method, so the instance pointer is zero and no virtual lookup is done.
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ConvertToken_Private_Static_Object_JToken_Type_0, IntPtr.Zero, (void**)intPtr, out exc);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ConvertToken_Private_Static_Object_JToken_Type_0, IntPtr.Zero, (void**)args, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
-		return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(intPtr2);
+		return (result == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(result);
 	}
 
 	[CallerCount(0)]
@@ -112,11 +112,11 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
-		IntPtr* intPtr = stackalloc IntPtr[3];
-		*intPtr = IL2CPP.Il2CppObjectBaseToPtr(writer);
-		intPtr[1] = IL2CPP.Il2CppObjectBaseToPtr(value);
-		intPtr[2] = IL2CPP.Il2CppObjectBaseToPtr(serializer);
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_WriteJson_Public_Virtual_Void_JsonWriter_Object_JsonSerializer_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out exc);
+		IntPtr* args = stackalloc IntPtr[3];
+		*args = IL2CPP.Il2CppObjectBaseToPtr(writer);
+		args[1] = IL2CPP.Il2CppObjectBaseToPtr(value);
+		args[2] = IL2CPP.Il2CppObjectBaseToPtr(serializer);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_WriteJson_Public_Virtual_Void_JsonWriter_Object_JsonSerializer_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
@@ -143,16 +143,16 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 		get
 		{
 			// The field offset is looked up at run time, so the read follows the native layout.
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__targetType));
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
-			return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Type>(intPtr2);
+			IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__targetType));
+			IntPtr valuePtr = *(IntPtr*)fieldPtr;
+			return (valuePtr == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Type>(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Stores go through the GC write barrier so the native collector sees the new
 			// reference.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__targetType)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__targetType)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -160,14 +160,14 @@ public class StringToTypeConverter<T> : Newtonsoft.Json.JsonConverter
 	{
 		get
 		{
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__underlyingType));
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
-			return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Type>(intPtr2);
+			IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__underlyingType));
+			IntPtr valuePtr = *(IntPtr*)fieldPtr;
+			return (valuePtr == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Type>(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__underlyingType)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__underlyingType)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 }

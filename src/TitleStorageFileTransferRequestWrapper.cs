@@ -41,12 +41,12 @@ namespace PelreTix.EpicOnlineServices
         {
             // A null request becomes a zero pointer in the argument slot; the native constructor
             // decides how to treat it.
-            void** ptr = stackalloc void*[1];
-            *ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(instance);
-            // Native exceptions come back through the out value and are rethrown as managed
+            void** args = stackalloc void*[1];
+            *args = (void*)IL2CPP.Il2CppObjectBaseToPtr(instance);
+            // Native exceptions come back through exc and are rethrown as managed
             // exceptions on the next line.
-            IL2CPP.il2cpp_runtime_invoke(TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr__ctor_Public_Void_TitleStorageFileTransferRequest_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out var value);
-            Il2CppException.RaiseExceptionIfNecessary(value);
+            IL2CPP.il2cpp_runtime_invoke(TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr__ctor_Public_Void_TitleStorageFileTransferRequest_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, out var exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
         /// <summary>
@@ -57,13 +57,13 @@ namespace PelreTix.EpicOnlineServices
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 653486, XrefRangeEnd = 653488, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe static implicit operator TitleStorageFileTransferRequestWrapper(TitleStorageFileTransferRequest instance)
         {
-            void** ptr = stackalloc void*[1];
-            *ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(instance);
-            IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr_op_Implicit_Public_Static_TitleStorageFileTransferRequestWrapper_TitleStorageFileTransferRequest_0, IntPtr.Zero, ptr, out var value);
-            Il2CppException.RaiseExceptionIfNecessary(value);
+            void** args = stackalloc void*[1];
+            *args = (void*)IL2CPP.Il2CppObjectBaseToPtr(instance);
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr_op_Implicit_Public_Static_TitleStorageFileTransferRequestWrapper_TitleStorageFileTransferRequest_0, IntPtr.Zero, args, out var exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
             // The object pool returns a managed proxy for the native pointer instead of a raw
             // IntPtr.
-            return (ptr2 != IntPtr.Zero) ? Il2CppObjectPool.Get<TitleStorageFileTransferRequestWrapper>(ptr2) : null;
+            return (result != IntPtr.Zero) ? Il2CppObjectPool.Get<TitleStorageFileTransferRequestWrapper>(result) : null;
         }
 
         /// <summary>
@@ -77,10 +77,10 @@ namespace PelreTix.EpicOnlineServices
             // Throws early if this proxy no longer points at a native object.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             void** args = null;
-            IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr_CancelRequest_Public_Virtual_Result_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, out var value);
-            Il2CppException.RaiseExceptionIfNecessary(value);
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr_CancelRequest_Public_Virtual_Result_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, out var exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
             // The native Result comes back boxed; it is unboxed and copied out by value.
-            return *(Result*)IL2CPP.il2cpp_object_unbox(ptr);
+            return *(Result*)IL2CPP.il2cpp_object_unbox(result);
         }
 
         /// <summary>
@@ -93,8 +93,8 @@ namespace PelreTix.EpicOnlineServices
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             void** args = null;
-            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr_Release_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, out var value);
-            Il2CppException.RaiseExceptionIfNecessary(value);
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), TitleStorageFileTransferRequestWrapper.NativeMethodInfoPtr_Release_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), args, out var exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
         /// <summary>

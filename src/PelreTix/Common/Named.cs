@@ -272,17 +272,17 @@ public class Named<T> : Il2CppSystem.Object
         {
             // The field offset is added to the object's base address; the slot holds a native
             // delegate pointer, or zero when no handler is subscribed.
-            IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NameChanged);
-            IntPtr objectPointer2 = *(IntPtr*)objectPointer;
+            IntPtr fieldPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NameChanged);
+            IntPtr valuePtr = *(IntPtr*)fieldPtr;
             // A zero slot maps to null instead of a wrapper around an empty pointer.
-            return (objectPointer2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.EventHandler<ValueChangedEventArgs<global::System.String>>>(objectPointer2);
+            return (valuePtr == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.EventHandler<ValueChangedEventArgs<global::System.String>>>(valuePtr);
         }
         set
         {
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // The write goes through the GC write barrier so the native collector tracks the new
             // delegate reference; a plain store could let it be collected while still referenced.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NameChanged)), IL2CPP.Il2CppObjectBaseToPtr(value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NameChanged)), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
 
@@ -290,17 +290,17 @@ public class Named<T> : Il2CppSystem.Object
     {
         get
         {
-            IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Name_k__BackingField);
+            IntPtr fieldPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Name_k__BackingField);
             // This reads the backing field straight from memory, skipping the native Name getter
             // and any logic inside it.
-            return IL2CPP.Il2CppStringToManaged(*(IntPtr*)objectPointer);
+            return IL2CPP.Il2CppStringToManaged(*(IntPtr*)fieldPtr);
         }
         set
         {
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // Writing the backing field skips the native setter, so NameChanged subscribers are
             // not notified of this change.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Name_k__BackingField)), IL2CPP.ManagedStringToIl2Cpp(value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Name_k__BackingField)), IL2CPP.ManagedStringToIl2Cpp(value));
         }
     }
 
@@ -308,10 +308,10 @@ public class Named<T> : Il2CppSystem.Object
     {
         get
         {
-            IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Value);
+            IntPtr fieldPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Value);
             // For a value-type T the value is read in place from the field, and for a reference
             // type it is read through the stored pointer.
-            return IL2CPP.PointerToValueGeneric<T>(objectPointer, isFieldPointer: true, valueTypeWouldBeBoxed: false);
+            return IL2CPP.PointerToValueGeneric<T>(fieldPtr, isFieldPointer: true, valueTypeWouldBeBoxed: false);
         }
     }
 }
