@@ -4,7 +4,6 @@ using Epic.OnlineServices.TitleStorage;
 using IL2CPP = Il2CppInterop.Runtime.IL2CPP;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Common.Attributes;
 
 namespace PelreTix.EpicOnlineServices
